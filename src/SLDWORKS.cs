@@ -212,4 +212,53 @@ namespace SolidWorks.Interop.sldworks
 		[return: MarshalAs(UnmanagedType.Interface)]
 		ModelDoc2 INewDocument2([In] [MarshalAs(UnmanagedType.BStr)] string TemplateName, [In] int PaperSize, [In] double Width, [In] double Height);
 	}
+	[Guid("b90793fb-ef3d-4b80-a5c4-99959cdb6ceb")]
+	[TypeIdentifier]
+	[ComImport]
+	public interface IModelDoc2
+	{
+		[DispId(66308)]
+		SketchManager SketchManager
+		{
+			[DispId(66308)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+	}
+	[Guid("83a33d51-27c5-11ce-bfd4-00400513bb57")]
+	[TypeIdentifier]
+	[ComImport]
+	public interface ISketch
+	{
+	}
+	[Guid("b90793fb-ef3d-4b80-a5c4-99959cdb6ceb")]
+	[TypeIdentifier]
+	[ComImport]
+	public interface ModelDoc2 : IModelDoc2
+	{
+	}
+	[Guid("83a33d51-27c5-11ce-bfd4-00400513bb57")]
+	[TypeIdentifier]
+	[ComImport]
+	public interface Sketch : ISketch
+	{
+	}
+	[Guid("9ce9dace-e595-4d8f-b893-5ae4899517de")]
+	[TypeIdentifier]
+	[ComImport]
+	public interface SketchManager : ISketchManager
+	{
+	}
+	[Guid("83a33dbd-27c5-11ce-bfd4-00400513bb57")]
+	[TypeIdentifier]
+	[ComImport]
+	public interface SketchPoint : ISketchPoint
+	{
+	}
+	[Guid("83a33dbf-27c5-11ce-bfd4-00400513bb57")]
+	[TypeIdentifier]
+	[ComImport]
+	public interface SketchSegment : ISketchSegment
+	{
+	}
 }
